@@ -1,13 +1,10 @@
 using System;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
-using IKVM.Runtime;
 using java.awt;
 using java.awt.@event;
 using java.util;
 using org.jets3t.apps.cockpitlite;
-using org.jets3t.service.impl.rest.httpclient;
-using org.jets3t.service.model;
 using Object = java.lang.Object;
 
 namespace org.jets3t.apps.cockpitlite
