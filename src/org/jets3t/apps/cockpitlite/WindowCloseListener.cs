@@ -4,7 +4,6 @@ using IKVM.Attributes;
 using java.awt;
 using java.awt.@event;
 using java.util;
-using org.jets3t.apps.cockpitlite;
 using Object = java.lang.Object;
 
 namespace org.jets3t.apps.cockpitlite
